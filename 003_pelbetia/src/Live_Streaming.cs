@@ -26,6 +26,11 @@ namespace pelbetia
         {
             InitializeComponent();
             getDvrEnabledAssestList();
+            // The list is refreshed from the live data every 10 seconds, dataSync's default_time,
+            // on a timer thread.
+            time.Interval = 10000;
+            time.Elapsed += (s, e) => updateAssetList();
+            time.Start();
         }
         private Panel panel3;
         private Panel panel1;

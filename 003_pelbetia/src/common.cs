@@ -1682,9 +1682,9 @@ namespace pelbetia
                     }
 
                     string strName = "";
-                    string url = "https://maps.googleapis.com/maps/api/geocode/xml?latlng=" + lat + "," + lng + "&key=" + gMapAPIKey + "&sensor=false";
+                    string url = System.Configuration.ConfigurationManager.AppSettings["geocodeURL"] + "?latlng=" + lat + "," + lng + "&key=" + gMapAPIKey + "&sensor=false";
 
-                    // Calls Google geocoding with XML output. The call blocks until the service
+                    // Calls the geocodeURL service with XML output. The call blocks until the service
                     // answers.
                     var json = new WebClient().DownloadString(url);
                     XDocument xmlFile = XDocument.Parse(json);

@@ -8,10 +8,8 @@ using System.IO;
 using System.Drawing.Imaging;
 using System.Data.SQLite;
 
-namespace pelbetia
+namespace connection
 {
-    class connection
-    {
 
         /// <summary>
         /// Each instance owns one connection, which the query methods open and close around every
@@ -32,7 +30,7 @@ namespace pelbetia
             {
                 try
                 {
-                    string rootpath = Path.GetPathRoot(System.Environment.SystemDirectory);
+                    string rootpath = Path.GetPathRoot(System.Environment.CurrentDirectory);
                     string LocalDBSettingpath = @"\" + "PelbeTiaDB" + @"\" + "db.txt";
 
                     string COMBINEDBsettingpath = Path.Combine(rootpath, LocalDBSettingpath);
@@ -396,5 +394,4 @@ namespace pelbetia
             }
 
         }
-    }
 }

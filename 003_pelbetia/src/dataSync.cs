@@ -30,7 +30,7 @@ namespace pelbetia
 
             // Detaches the process from any console it was started with, so only the tray and form
             // side stays visible.
-            FreeConsole();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) FreeConsole();
 
             common cc = new common();
             // dt_arc and dt_arctimes are loaded once here. The playback pass reads them as they
@@ -120,10 +120,10 @@ namespace pelbetia
                 }
 
 
-                // Pinging a public DNS server serves as the internet reachability check. The pass
+                // Pinging pingHost (a public DNS server by default) serves as the internet reachability check. The pass
                 // waits up to 40 s for a reply before giving up.
                 System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
-                string host = "8.8.8.8";
+                string host = System.Configuration.ConfigurationManager.AppSettings["pingHost"];
                 byte[] buffer = new byte[32];
                 int timeout = 40000;
                 System.Net.NetworkInformation.PingOptions pingOptions = new System.Net.NetworkInformation.PingOptions();
@@ -261,7 +261,7 @@ namespace pelbetia
 
 
                 System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
-                string host = "8.8.8.8";
+                string host = System.Configuration.ConfigurationManager.AppSettings["pingHost"];
                 byte[] buffer = new byte[32];
                 // The playback check waits 10 s, shorter than the live job's 40 s.
                 int timeout = 10000;

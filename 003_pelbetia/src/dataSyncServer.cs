@@ -26,7 +26,7 @@ namespace pelbetia
             try
             {
                 Ping ping = new Ping();
-                string ipAddress = "8.8.8.8";
+                string ipAddress = System.Configuration.ConfigurationManager.AppSettings["pingHost"];
                 byte[] data = new byte[32];
                 int timeout = 40000;
                 PingOptions options = new PingOptions();
