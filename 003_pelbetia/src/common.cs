@@ -169,7 +169,7 @@ namespace pelbetia
                 sqliteQueryCreateTable = "CREATE TABLE IF NOT EXISTS db_currentlog (  `logID` INTEGER PRIMARY KEY AUTOINCREMENT,  `assetCode` varchar(32) DEFAULT NULL,  `deviceTime` varchar(45) DEFAULT 'New',  `updatelogTime` varchar(45) DEFAULT 'New', `assetName` varchar(100) DEFAULT NULL);";
                 flag = con.createTable(sqliteQueryCreateTable);
 
-                sqliteQueryCreateTable = "CREATE TABLE IF NOT EXISTS db_olddatalog (  `logID` INTEGER PRIMARY KEY AUTOINCREMENT,  `assetCode` varchar(32) DEFAULT NULL,`startTime` datetime,  `endTime` datetime,`fetchDate` datetime ); ";
+                sqliteQueryCreateTable = "CREATE TABLE IF NOT EXISTS db_olddatalog (  `logID` INTEGER PRIMARY KEY AUTOINCREMENT,  `assetCode` varchar(32) DEFAULT NULL,`deviceTime` datetime,`startTime` datetime,  `endTime` datetime,`fetchDate` datetime,`assetName` varchar(100) DEFAULT NULL ); ";
                 flag = con.createTable(sqliteQueryCreateTable);
 
                 sqliteQueryCreateTable = "CREATE TABLE IF NOT EXISTS db_latlng (`ID` INTEGER PRIMARY KEY AUTOINCREMENT,  `lat` varchar(32) DEFAULT NULL,`lng` varchar(32) DEFAULT NULL,`location` varchar(345) DEFAULT NULL) ;";

@@ -120,8 +120,8 @@ namespace pelbetia
                 }
 
 
-                // Pinging pingHost (a public DNS server by default) serves as the internet reachability check. The pass
-                // waits up to 40 s for a reply before giving up.
+                // Pinging pingHost (a public DNS server by default) serves as the internet
+                // reachability check. The pass waits up to 40 s for a reply before giving up.
                 System.Net.NetworkInformation.Ping ping = new System.Net.NetworkInformation.Ping();
                 string host = System.Configuration.ConfigurationManager.AppSettings["pingHost"];
                 byte[] buffer = new byte[32];

@@ -1188,7 +1188,7 @@ namespace pelbetia
                     itemHash.Add("channels", (string)resultObj["channelID"]);
                     itemHash.Add("IP", (string)resultObj["IP"]);
                     itemHash.Add("userName", (string)resultObj["userName"]);
-                    itemHash.Add("password", (string)resultObj["userName"]);
+                    itemHash.Add("password", (string)resultObj["password"]);
                     itemHash.Add("portNo", (string)resultObj["portNo"]);
                     itemHash.Add("cameraDeviceCode", (string)resultObj["cameraDeviceCode"]);
                     itemHash.Add("isGPS", (string)resultObj["isGPS"]);
