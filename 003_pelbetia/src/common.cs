@@ -202,7 +202,7 @@ namespace pelbetia
                         cmd.Parameters.Add(new SQLiteParameter("@groupID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(Grouphash["assetGroupID"]) });
                         cmd.Parameters.Add(new SQLiteParameter("@groupname") { Value = Grouphash["groupname"].ToString() });
                         cmd.Parameters.Add(new SQLiteParameter("@status") { Value = Grouphash["status"].ToString() });
-                        cmd.Parameters.Add(new SQLiteParameter("@lastUpdateTime", System.Data.SqlDbType.DateTime) { Value = Grouphash["lastUpdateTime"].ToString() });
+                        cmd.Parameters.Add(new SQLiteParameter("@lastUpdateTime", System.Data.DbType.DateTime) { Value = Grouphash["lastUpdateTime"].ToString() });
 
                         string sqliteQuery = "insert into db_assetGroups(accountID,groupID,groupname,status,lastUpdateTime) values(";
                         sqliteQuery += "@accountID,@groupID,@groupname,@status,@lastUpdateTime)";
@@ -278,7 +278,7 @@ namespace pelbetia
                 cmd.Parameters.Add(new SQLiteParameter("@ignition") { Value = dhash["ignition"].ToString() });
                 cmd.Parameters.Add(new SQLiteParameter("@ac") { Value = dhash["ac"].ToString() });
                 
-                cmd.Parameters.Add(new SQLiteParameter("@deviceTime", System.Data.SqlDbType.DateTime) { Value = dhash["deviceTime"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@deviceTime", System.Data.DbType.DateTime) { Value = dhash["deviceTime"].ToString() });
                 cmd.Parameters.Add(new SQLiteParameter("@latitude") { Value = dhash["latitude"].ToString() });
                 cmd.Parameters.Add(new SQLiteParameter("@longitude") { Value = dhash["longitude"].ToString() });
                 cmd.Parameters.Add(new SQLiteParameter("@mileAge") { Value = dhash["mileAge"].ToString() });
@@ -299,9 +299,10 @@ namespace pelbetia
                 {
                     sqliteQuery = "INSERT INTO log_devicecurrenteventlog (logTime,deviceTime,latitude,longitude,speedKPH,batteryLevel,mileAge,lastUpdatedAt,rawInputs,power,location,ignition,ac,deviceStatus,deviceID) values(@deviceTime,@deviceTime,@latitude,@longitude,@speed,@battery ,@mileAge,datetime(CURRENT_TIMESTAMP,'localtime'),@rawInput,@power,'' ,@ignition,@ac ,@deviceStatus,@deviceID);";
                 }
-                // Writes the SQL text, not the values, into app_logs on every call.
-                trackLogs(sqliteQuery);
                 flag = con.getDBBool(sqliteQuery, cmd);
+                // Writes the SQL text, not the values, into app_logs on every call. trackLogs
+                // replaces cmd, so it runs after the write.
+                trackLogs(sqliteQuery);
 
 
                 return true;

@@ -345,7 +345,7 @@ namespace connection
                         SQLiteDataAdapter da = new SQLiteDataAdapter(cmd);
                         dt = new DataTable();
                         da.Fill(dt);
-                        cmd.Dispose();
+                        // Not disposed: an upsert reuses the command and its parameters for the write.
                         return dt;
                     }
                     catch (Exception ex)
