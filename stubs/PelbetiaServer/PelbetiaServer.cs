@@ -35,6 +35,7 @@ namespace PelbetiaServer
         public void Start(int port)
         {
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Prefixes.Add("http://localhost:" + port + "/");
             listener.Start();
             new Thread(Serve) { IsBackground = true }.Start();
         }

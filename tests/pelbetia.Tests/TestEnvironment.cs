@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace pelbetia.Tests
+{
+    /// <summary>
+    /// The program keeps static state, so every test shares one set-up: /PelbeTiaDB/db.txt names
+    /// a fresh temporary database folder and the server stand-in answers on 127.0.0.1:8787, the
+    /// host of its sample parent.
+    /// </summary>
+    static class TestEnvironment
+    {
+        public const string Host = "127.0.0.1:8787";
+        public const string User = "demo@pelbetia.test";
+        public const string Password = "demo123";
+        public static readonly string SettingsFile = "/PelbeTiaDB/db.txt";
+        public static readonly string DatabaseFolder = Path.Combine(Path.GetTempPath(), "pelbetia-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TestEnvironment()
+        {
+            Directory.CreateDirectory(DatabaseFolder);
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+            File.WriteAllText(SettingsFile, DatabaseFolder + "\n");
+            new PelbetiaServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")).Start(8787);
+        }
+
+        /// <summary>
+        /// Signs in and fetches the assets, as Program does with its three arguments.
+        /// </summary>
+        public static void SignInAndFetchAssets()
+        {
+            globalClass.hostName = Host;
+            globalClass.userName = User;
+            globalClass.password1 = Password;
+            Assert.Equal("success", getData.CreateProfileAccount());
+            Assert.Equal("success", getData.Get_All_asset());
+        }
+
+        /// <summary>
+        /// Reads the program's database on a connection of its own, so that a failing query
+        /// throws here instead of showing the program's message box.
+        /// </summary>
+        public static DataTable Query(string sql)
+        {
+            DataTable table = new DataTable();
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(DatabaseFolder, "xsdatabase.db")))
+            {
+                new SQLiteDataAdapter(sql, con).Fill(table);
+            }
+            return table;
+        }
+    }
+}
