@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -24,7 +25,10 @@ namespace pelbetia.Tests
                 Assert.Equal("success", getData.Get_asset_live_data("accountID=21&useremail=" + TestEnvironment.User + "&deviceID=5001,5002,5003"));
                 IntPtr handle = screen.Handle;
                 screen.updateAssetList();
-                Application.DoEvents();
+                // The address labels are set through BeginInvoke: pump messages until they land.
+                Stopwatch watch = Stopwatch.StartNew();
+                while (truck.Controls["address5001"].Text == "Not available" && watch.Elapsed < TimeSpan.FromSeconds(10))
+                    Application.DoEvents();
 
                 Assert.Equal("42 Km/h", truck.Controls["btn5001"].Text);
                 Assert.Equal("3 minutes ago", truck.Controls["lbl_tm_sm5001"].Text);
