@@ -192,9 +192,14 @@ namespace PelbetiaServer
             return Json(new { code = "1001", message = "Live data", data = fixes });
         }
 
+        private JToken RequestedAsset(Dictionary<string, string> form)
+        {
+            return data["assets"].FirstOrDefault(a => (string)a["assetID"] == Value(form, "assetID"));
+        }
+
         private string DvrDetail(Dictionary<string, string> form)
         {
-            JToken asset = data["assets"].FirstOrDefault(a => (string)a["assetID"] == Value(form, "assetID"));
+            JToken asset = RequestedAsset(form);
             if (asset == null || asset["dvr"] == null)
                 return Json(new { code = 1002, message = "No recorder for this asset" });
             JObject dvr = (JObject)asset["dvr"].DeepClone();
@@ -208,7 +213,7 @@ namespace PelbetiaServer
         /// </summary>
         private string PlayBackRoute(Dictionary<string, string> form)
         {
-            JToken asset = data["assets"].FirstOrDefault(a => (string)a["assetID"] == Value(form, "assetID"));
+            JToken asset = RequestedAsset(form);
             List<object> points = new List<object>();
             DateTime start, end;
             if (asset != null && DateTime.TryParse(Value(form, "sdateTime"), out start) && DateTime.TryParse(Value(form, "edateTime"), out end))

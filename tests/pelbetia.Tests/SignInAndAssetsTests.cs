@@ -9,9 +9,7 @@ namespace pelbetia.Tests
     {
         public SignInAndAssetsTests()
         {
-            globalClass.hostName = TestEnvironment.Host;
-            globalClass.userName = TestEnvironment.User;
-            globalClass.password1 = TestEnvironment.Password;
+            TestEnvironment.UseSampleAccount();
         }
 
         [Fact]

@@ -30,13 +30,21 @@ namespace pelbetia.Tests
         }
 
         /// <summary>
-        /// Signs in and fetches the assets, as Program does with its three arguments.
+        /// Gives globalClass the stand-in's sample account, as Program does with its arguments.
         /// </summary>
-        public static void SignInAndFetchAssets()
+        public static void UseSampleAccount()
         {
             globalClass.hostName = Host;
             globalClass.userName = User;
             globalClass.password1 = Password;
+        }
+
+        /// <summary>
+        /// Signs in and fetches the assets, as Program does with its three arguments.
+        /// </summary>
+        public static void SignInAndFetchAssets()
+        {
+            UseSampleAccount();
             Assert.Equal("success", getData.CreateProfileAccount());
             Assert.Equal("success", getData.Get_All_asset());
         }
