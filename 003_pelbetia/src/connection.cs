@@ -47,7 +47,10 @@ namespace connection
                             {
                                 SQLiteConnection.CreateFile(dbpath);
                             }
-                            con.ConnectionString = "Data Source=" + dbpath + ";Version=3;";
+                            // The background workers, the timer and the screen each open a
+                            // connection of their own: a statement that finds the store locked
+                            // waits up to 30 s for it instead of failing.
+                            con.ConnectionString = "Data Source=" + dbpath + ";Version=3;BusyTimeout=30000;";
                         }
                     }
                 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
+using System.Data.SQLite;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace pelbetia.Tests
@@ -32,6 +34,24 @@ namespace pelbetia.Tests
             Assert.Equal("6606", dvr["portNo"]);
             Assert.Equal("CAM5002", dvr["cameraDeviceCode"]);
             Assert.Null(getData.Get_dvr_assets_data("assetID=1003&userType=ADMIN", "Car 03", "5003"));
+        }
+
+        [Fact]
+        public void A_write_waits_while_another_connection_holds_the_store_locked()
+        {
+            TestEnvironment.SignInAndFetchAssets();
+            string message = "Written after the lock " + Guid.NewGuid().ToString("N");
+            using (SQLiteConnection other = new SQLiteConnection("Data Source=" + Path.Combine(TestEnvironment.DatabaseFolder, "xsdatabase.db")))
+            {
+                other.Open();
+                new SQLiteCommand("begin exclusive", other).ExecuteNonQuery();
+                Thread release = new Thread(() => { Thread.Sleep(2000); new SQLiteCommand("commit", other).ExecuteNonQuery(); });
+                release.Start();
+                new common().trackLogs(message);
+                release.Join();
+            }
+
+            Assert.Single(TestEnvironment.Query("select logID from app_logs where log_info = '" + message + "'").Rows);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -23,6 +24,10 @@ namespace pelbetia.Tests
 
         static TestEnvironment()
         {
+            // Mono's System.Drawing opens the display and closes it again, and Xvfb resets when its
+            // last client leaves, so on a busy machine Windows Forms could find no display. Windows
+            // Forms connects first here and holds its connection for the whole run.
+            Application.DoEvents();
             Directory.CreateDirectory(DatabaseFolder);
             Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
             File.WriteAllText(SettingsFile, DatabaseFolder + "\n");
@@ -51,12 +56,14 @@ namespace pelbetia.Tests
 
         /// <summary>
         /// Reads the program's database on a connection of its own, so that a failing query
-        /// throws here instead of showing the program's message box.
+        /// throws here instead of showing the program's message box. The background workers
+        /// write while the tests read: a read that finds the store locked is tried again after a
+        /// short pause, for up to ten seconds.
         /// </summary>
         public static DataTable Query(string sql)
         {
             DataTable table = new DataTable();
-            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(DatabaseFolder, "xsdatabase.db")))
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(DatabaseFolder, "xsdatabase.db") + ";BusyTimeout=10000"))
             {
                 new SQLiteDataAdapter(sql, con).Fill(table);
             }
