@@ -41,7 +41,7 @@ namespace pelbetia.Tests
         {
             TestEnvironment.SignInAndFetchAssets();
             string message = "Written after the lock " + Guid.NewGuid().ToString("N");
-            using (SQLiteConnection other = new SQLiteConnection("Data Source=" + Path.Combine(TestEnvironment.DatabaseFolder, "xsdatabase.db")))
+            using (SQLiteConnection other = new SQLiteConnection("Data Source=" + TestEnvironment.DatabaseFile))
             {
                 other.Open();
                 new SQLiteCommand("begin exclusive", other).ExecuteNonQuery();

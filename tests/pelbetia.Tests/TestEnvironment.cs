@@ -21,6 +21,7 @@ namespace pelbetia.Tests
         public const string Password = "demo123";
         public static readonly string SettingsFile = "/PelbeTiaDB/db.txt";
         public static readonly string DatabaseFolder = Path.Combine(Path.GetTempPath(), "pelbetia-tests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string DatabaseFile = Path.Combine(DatabaseFolder, "xsdatabase.db");
 
         static TestEnvironment()
         {
@@ -63,7 +64,7 @@ namespace pelbetia.Tests
         public static DataTable Query(string sql)
         {
             DataTable table = new DataTable();
-            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Path.Combine(DatabaseFolder, "xsdatabase.db") + ";BusyTimeout=10000"))
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + DatabaseFile + ";BusyTimeout=10000"))
             {
                 new SQLiteDataAdapter(sql, con).Fill(table);
             }
