@@ -41,7 +41,7 @@ namespace pelbetia
         private IContainer components = null;
         private common cls = new common();
         private PleaseWaitCls pw = new PleaseWaitCls();
-        private static Int32 onetimeflag = 0;
+        private Int32 onetimeflag = 0;
         System.Timers.Timer time = new System.Timers.Timer();
         Panel zoom_panel = new Panel();
         int zoom_position = 0;
@@ -72,7 +72,7 @@ namespace pelbetia
                         // Enter moves focus as Tab would, except when the next control in tab
                         // order has the text "login". In both cases Enter is consumed and never
                         // reaches the focused control.
-                        if (this.GetNextControl(this.ActiveControl, false).Text != "login")
+                        if (this.GetNextControl(this.ActiveControl, true)?.Text != "login")
                             SendKeys.Send("{Tab}");
                         return true;
                 }
@@ -135,8 +135,13 @@ namespace pelbetia
             try
             {
                 // The key is "axTLAxDvr1" plus the channel button name, and PlayStreamingVideo and
-                // LoginDvr rebuild this exact key. The indexer replaces any control stored earlier
-                // under the same name.
+                // LoginDvr rebuild this exact key. A channel opened again replaces its earlier
+                // control: that one is logged out and its tile disposed first.
+                if (videoPluginsClassObj.ContainsKey("axTLAxDvr1" + name))
+                {
+                    videoPluginsClassObj["axTLAxDvr1" + name].Logout();
+                    videoPluginsClassObj["axTLAxDvr1" + name].Parent.Dispose();
+                }
                 videoPluginsClassObj["axTLAxDvr1" + name] = new AxFennoTro.AxPrineDex();
                 videoPluginsClassObj["axTLAxDvr1" + name].Enabled = true;
                 videoPluginsClassObj["axTLAxDvr1" + name].Dock = DockStyle.Fill;
@@ -207,8 +212,8 @@ namespace pelbetia
         private bool ControlIsLogin()
         {
             // This returns true only when the control's CLSID is not registered, regsvr32 was
-            // started, and it had already exited with a nonzero code when HasExited was read. The
-            // process is not waited on, so a regsvr32 that is still running gives false.
+            // started, and it exited with a nonzero code. The process is waited on, so its exit
+            // code is known.
             RegistryKey rk = Registry.ClassesRoot.OpenSubKey("CLSID\\{15AB9520-D6EF-499B-AB7F-906AB0BA04AD}\\");
             if (rk == null)
             {
@@ -216,6 +221,7 @@ namespace pelbetia
                 // one argument. "/s" runs regsvr32 silently.
                 string fileName = String.Format("\"{0}\"", Application.StartupPath + "\\ActiveX\\PrineDex.ocx");
                 Process process = Process.Start("regsvr32", fileName + " /s");
+                if (process != null) process.WaitForExit();
                 if (process != null && process.HasExited)
                 {
                     int exitCode = process.ExitCode;
@@ -329,15 +335,20 @@ namespace pelbetia
                         Control ctn = assetCtn.Controls["btn" + deviceID];
 
                         // Status colours are 0 yellow, 1 green, 2 red and anything else grey.
-                        // RefreshAssetList uses the same mapping.
+                        // RefreshAssetList uses the same mapping. The image is set on the UI
+                        // thread, as the address is.
+                        Image statusImage;
                         if (Convert.ToInt32(deviceStatus) == 0)
-                            ctn.BackgroundImage = pelbetia.Properties.Resources.yellow_r;
+                            statusImage = pelbetia.Properties.Resources.yellow_r;
                         else if (Convert.ToInt32(deviceStatus) == 1)
-                            ctn.BackgroundImage = pelbetia.Properties.Resources.green_r;
+                            statusImage = pelbetia.Properties.Resources.green_r;
                         else if (Convert.ToInt32(deviceStatus) == 2)
-                            ctn.BackgroundImage = pelbetia.Properties.Resources.red_r;
+                            statusImage = pelbetia.Properties.Resources.red_r;
                         else
-                            ctn.BackgroundImage = pelbetia.Properties.Resources.grey_r;
+                            statusImage = pelbetia.Properties.Resources.grey_r;
+                        Control ctnStatus = ctn;
+                        MethodInvoker inStatus = delegate { ctnStatus.BackgroundImage = statusImage; };
+                        ctnStatus.BeginInvoke(inStatus);
 
                         if (this.InvokeRequired)
                         {
@@ -369,11 +380,10 @@ namespace pelbetia
 
 
                     }
+                    // This is counted only on calls made once the handle exists, per screen, so
+                    // the address lookup runs during the first such call of each screen.
+                    onetimeflag++;
                 }
-                // This is counted on every call, including calls made before the handle exists. It
-                // is also static, so the address lookup runs only during the first call made by
-                // any instance.
-                onetimeflag++;
 
             }
             catch (Exception ex)
@@ -580,8 +590,9 @@ namespace pelbetia
                 try
                 {
                     ReturnValue = videoPluginsClassObj["axTLAxDvr1" + name].PlayVideo(cameraDeviceCode, CamLogicalChannel);
-                    // The button is disabled as soon as PlayVideo returns without throwing.
-                    btn.Enabled = false;
+                    // The button is disabled once PlayVideo returns success, so a failed start can
+                    // be tried again.
+                    btn.Enabled = ReturnValue != 0;
                 }
                 catch (Exception ep)
                 {
@@ -711,6 +722,7 @@ namespace pelbetia
             // If LoginServer throws, ReturnValue stays false and the exception text is added to
             // the message below.
             Boolean ReturnValue = false;
+            errorMsg = "";
 
             Hashtable gp_result = (Hashtable)data_from_api[assetID];
 
@@ -750,11 +762,13 @@ namespace pelbetia
 
             pw.Show();
             // This logs out every control held in videoPluginsClassObj, including the controls of
-            // tiles already removed from the layout.
+            // tiles already removed from the layout, and disposes each one.
             foreach (KeyValuePair<string, AxFennoTro.AxPrineDex> entry in videoPluginsClassObj)
             {
                 videoPluginsClassObj[entry.Key].Logout();
+                videoPluginsClassObj[entry.Key].Dispose();
             }
+            videoPluginsClassObj.Clear();
             // The row counters go back to the start of the first row, matching the empty layout
             // left by Clear below.
             videopnl_X = 0;

@@ -650,7 +650,7 @@ namespace pelbetia
                 cmd.Parameters.Add(new SQLiteParameter("@userName") { Value = userName });
                 cmd.Parameters.Add(new SQLiteParameter("@passCode") { Value = password });
 
-                flag = con.getDBBool("update db_profileaccount set lastlogindate=@lastlogindate where db_profileaccount.userName=@userName and db_profileaccount.password=@passCode and db_profileaccount.status='Active';", cmd);
+                flag = con.getDBBool("update db_profileaccount set lastlogindate=@lastlogindate where db_profileaccount.userName=@userName and db_profileaccount.password=@passCode and db_profileaccount.status='ACTIVE';", cmd);
                 return flag;
 
             }
@@ -746,7 +746,8 @@ namespace pelbetia
                 cmd = new SQLiteCommand();
                 cmd.Parameters.Add(new SQLiteParameter("@assetCode") { Value = assetCode });
                 cmd.Parameters.Add(new SQLiteParameter("@location") { Value = location });
-                flag = con.getDBBool("UPDATE log_devicecurrenteventlog set location=@location where assetCode=@assetCode;", cmd);
+                // The current log is keyed by deviceID: the asset code finds it through the asset.
+                flag = con.getDBBool("UPDATE log_devicecurrenteventlog set location=@location where deviceID in (select deviceID from db_accountasset where assetCode=@assetCode);", cmd);
                 return flag;
             }
             catch (Exception ex)
@@ -810,10 +811,10 @@ namespace pelbetia
         {
             try{ 
                 cmd = new SQLiteCommand();
-                cmd.Parameters.Add(new SQLiteParameter("@deviceassetCodeID") { Value = assetCode });
+                cmd.Parameters.Add(new SQLiteParameter("@assetCode") { Value = assetCode });
                 cmd.Parameters.Add(new SQLiteParameter("@fromDate") { Value = fromDate });
                 cmd.Parameters.Add(new SQLiteParameter("@toDate") { Value = toDate });
-                dt = con.getDBDatatable("SELECT l.logID, l.logTime, l.assetCode, l.deviceTime, l.latitude, l.latitudePole, l.longitude, l.longitudePole, l.speedKPH, l.heading, l.batteryLevel, aa.assetID, aa.assetName FROM log_DeviceEventLog as l, db_accountasset as aa WHERE l.assetCode=aa.assetCode && l.deviceTime > @fromDate && l.deviceTime < @toDate && l.assetCode=@assetCode ORDER BY l.deviceTime ASC;", cmd);
+                dt = con.getDBDatatable("SELECT l.logID, l.logTime, l.assetCode, l.deviceTime, l.latitude, l.latitudePole, l.longitude, l.longitudePole, l.speedKPH, l.heading, l.batteryLevel, aa.assetID, aa.assetName FROM log_DeviceEventLog as l, db_accountasset as aa WHERE l.assetCode=aa.assetCode and l.deviceTime > @fromDate and l.deviceTime < @toDate and l.assetCode=@assetCode ORDER BY l.deviceTime ASC;", cmd);
                 return dt;
             }
             catch {
@@ -886,7 +887,7 @@ namespace pelbetia
 
                 cmd.Parameters.Add(new SQLiteParameter("@assetID") { Value = assetID });
 
-                dt = con.getDBDatatable("select a.assetID,a.assetName,a.description,a.assetCode,a.assetType,a.status from db_accountasset a where a.status='ACTIVE';", cmd);
+                dt = con.getDBDatatable("select a.assetID,a.assetName,a.description,a.assetCode,a.assetType,a.status from db_accountasset a where a.assetID=@assetID and a.status='ACTIVE';", cmd);
                 return dt;
             }
             catch
@@ -1069,12 +1070,12 @@ namespace pelbetia
 
             string enddatetime = Convert.ToDateTime(device_log_startdate).ToString("yyyy-MM-dd") + " 23:59:59";
             ASCIIEncoding encoding = new ASCIIEncoding();
-            // The values are joined without URL encoding. A '&', '=' or '+' inside any of them
-            // changes how the server splits the form.
-            string postData = "userName=" + globalClass.userName + "&passCode=" + globalClass.password1 + "&apiKey=" + globalClass.apiKey + "&assetCode=" + assetcode + "&startdatetime=" + startdatetime + "&enddatetime=" + enddatetime + "&action=routeplayback";
+            // The credentials are URL-encoded, so a '&', '=' or '+' inside them cannot change how
+            // the server splits the form. They travel over HTTPS.
+            string postData = "userName=" + Uri.EscapeDataString(globalClass.userName) + "&passCode=" + Uri.EscapeDataString(globalClass.password1) + "&apiKey=" + Uri.EscapeDataString(globalClass.apiKey) + "&assetCode=" + assetcode + "&startdatetime=" + startdatetime + "&enddatetime=" + enddatetime + "&action=routeplayback";
 
             byte[] data = encoding.GetBytes(postData);
-            WebRequest request = WebRequest.Create("http://hapi.tracking-service.example/apiKeyfunctions.php");
+            WebRequest request = WebRequest.Create("https://hapi.tracking-service.example/apiKeyfunctions.php");
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
             request.ContentLength = data.Length;
@@ -1118,8 +1119,9 @@ namespace pelbetia
                 cmd.Parameters.Add(new SQLiteParameter("@displayName") { Value = (string)cont["displayName"] });
                 cmd.Parameters.Add(new SQLiteParameter("@rawInputs") { Value = (string)cont["rawInputs"] });
                 // The table suffix is the start date as yyyyMMdd, the same naming insert_AssetLogs
-                // uses.
-                string sqliteQuery = "insert into  PelbeTia_archived" + Convert.ToDateTime(device_log_startdate).ToString("yyyyMMdd") + "(logTime,assetCode,deviceTime,latitude,longitude,speedKPH,heading,batteryLevel,mileAge, assetName,displayName,rawInputs) values(@deviceTime,@assetCode,@deviceTime,@latitude,@longitude,@speedKPH,@heading,@batteryLevel,@mileAge,@assetName,@displayName,@rawInputs)";
+                // uses, and the columns are the ones it creates. The archive keeps no heading,
+                // assetName or displayName.
+                string sqliteQuery = "insert into  PelbeTia_archived" + Convert.ToDateTime(device_log_startdate).ToString("yyyyMMdd") + "(assetCode,devicetime,lat,lng,speed,BatteryLevel,mileAge,RawInputs,lastUpdateTime) values(@assetCode,@deviceTime,@latitude,@longitude,@speedKPH,@batteryLevel,@mileAge,@rawInputs,datetime(CURRENT_TIMESTAMP,'localtime'))";
                 flag1 = con.getDBBool(sqliteQuery, cmd);
                 }
 
@@ -1726,8 +1728,8 @@ namespace pelbetia
         /// <summary>
         /// dt must be a local time, since it is compared with DateTime.Now. A time in the future
         /// gives "0 sec ago". Spans of 31 to 365 days are counted in months. Years and months round
-        /// up when there is a remainder: 400 days gives 2 years, 45 days gives 2 months and 62 days
-        /// gives 2 months.
+        /// up when there is a remainder: 400 days gives 2 years, 60 days gives 2 months and 62 days
+        /// gives 3 months.
         /// </summary>
         public static string TimeAgo(DateTime dt)
         {
@@ -1744,7 +1746,7 @@ namespace pelbetia
             if (span.Days > 30)
             {
                 int months = (span.Days / 30);
-                if (span.Days % 31 != 0)
+                if (span.Days % 30 != 0)
                     months += 1;
                 return String.Format("{0} {1} ago", months, months == 1 ? "month" : "months");
             }
@@ -1979,7 +1981,10 @@ namespace pelbetia
                 cmd.Parameters.Add(new SQLiteParameter("@assetCode") { Value = assetCode });
                 cmd.Parameters.Add(new SQLiteParameter("@fromdate") { Value = fromDate });
                 cmd.Parameters.Add(new SQLiteParameter("@todate") { Value = todate });
-                dt = con.getDBDatatable("SELECT logID, logTime,assetCode,deviceTime,latitude,latitudePole,longitude,longitudePole,speedKPH,heading,batteryLevel,mileAge,assetName,displayName,rawInputs FROM pelbetia_archived@date WHERE assetCode='@assetCode' and deviceTime >'@fromdate' and deviceTime <'@todate' Order by deviceTime ASC;", cmd);
+                // A table name cannot be a parameter, so date (yyyyMMdd) is joined into the SQL.
+                // The day archive has the columns insert_AssetLogs creates: no latitudePole,
+                // longitudePole, heading, assetName or displayName.
+                dt = con.getDBDatatable("SELECT ID as logID, devicetime as logTime,assetCode,deviceTime,lat as latitude,lng as longitude,speed as speedKPH,BatteryLevel as batteryLevel,mileAge,RawInputs as rawInputs FROM PelbeTia_archived" + date + " WHERE assetCode=@assetCode and deviceTime >@fromdate and deviceTime <@todate Order by deviceTime ASC;", cmd);
                 return dt;
             }
             catch
@@ -2031,7 +2036,7 @@ namespace pelbetia
                 cmd.Parameters.Add(new SQLiteParameter("@apiKey") { Value = apiKey });
 
 
-                flag = con.getDBBool("update db_profileaccount set apiKey=@apiKey where db_profileaccount.userName=@email and db_profileaccount.password=@passCode and db_profileaccount.status='Active';", cmd);
+                flag = con.getDBBool("update db_profileaccount set apiKey=@apiKey where db_profileaccount.userName=@email and db_profileaccount.password=@passCode and db_profileaccount.status='ACTIVE';", cmd);
                 return flag;
 
             }
@@ -2212,6 +2217,7 @@ namespace pelbetia
                 cmd.Parameters.Add(new SQLiteParameter("@heading") { Value = heading });
                 cmd.Parameters.Add(new SQLiteParameter("@batteryLevel") { Value = batteryLevel });
                 cmd.Parameters.Add(new SQLiteParameter("@mileAge") { Value = mileAge });
+                cmd.Parameters.Add(new SQLiteParameter("@displayName") { Value = displayName });
                 cmd.Parameters.Add(new SQLiteParameter("@lastUpdatedAt") { Value = lastUpdatedAt });
                 cmd.Parameters.Add(new SQLiteParameter("@rawInputs") { Value = rawInputs });
                 flag = con.getDBBool("insert into  log_deviceeventlog(logTime,assetCode,deviceTime,latitude,longitude,speedKPH,heading,batteryLevel,mileAge,displayName ,lastUpdatedAt,rawInputs) values(@logTime,@assetCode,@deviceTime,@latitude,@longitude,@speedKPH,@heading,@batteryLevel,@mileAge,@displayName, @lastUpdatedAt,@rawInputs);", cmd);
@@ -2601,6 +2607,7 @@ namespace pelbetia
                     battery_rect, xmargin, xmargin, true, true, true, true);
                 // The outline is drawn after both fills so the pen covers the fill edges.
                 gr.DrawPath(pen, battery_path);
+                battery_path.Dispose();
 
                 // The post is two margins wide and centred. For wid 20 and xmargin 2 it spans x 8
                 // to 12 at the top of the bitmap.
@@ -2614,6 +2621,7 @@ namespace pelbetia
                 GraphicsPath post_path = MakeRoundedRect(post_rect,
                     xmargin / 2, xmargin / 2, true, true, false, false);
                 gr.DrawPath(pen, post_path);
+                post_path.Dispose();
             }
         }
 

@@ -30,8 +30,10 @@ namespace connection
             {
                 try
                 {
-                    string rootpath = Path.GetPathRoot(System.Environment.CurrentDirectory);
-                    string LocalDBSettingpath = @"\" + "PelbeTiaDB" + @"\" + "db.txt";
+                    // db.txt lies at the root of the system drive. Mono names no system
+                    // directory, so there the current directory's root stands in for it.
+                    string rootpath = Path.GetPathRoot(System.Environment.SystemDirectory != "" ? System.Environment.SystemDirectory : System.Environment.CurrentDirectory);
+                    string LocalDBSettingpath = "PelbeTiaDB" + @"\" + "db.txt";
 
                     string COMBINEDBsettingpath = Path.Combine(rootpath, LocalDBSettingpath);
                     if (File.Exists(COMBINEDBsettingpath))
@@ -131,6 +133,10 @@ namespace connection
                     MessageBox.Show("System DB Error :" + str + ex.Message);
                     return false;
                 }
+                finally
+                {
+                    con.Close();
+                }
             }
 
             public string getDBString(string spName, SQLiteCommand cmd)
@@ -172,11 +178,9 @@ namespace connection
                         cmd.CommandText = spName;
                         cmd.Connection = con;
 
-                        SqlParameter returnValue = new SqlParameter("@returnIntValue", System.Data.SqlDbType.Int);
-                        returnValue.Direction = ParameterDirection.ReturnValue;
-                        cmd.Parameters.Add(returnValue);
-                        cmd.ExecuteNonQuery();
-                        returnDBIntValue = Convert.ToInt32(cmd.Parameters["@returnIntValue"].Value);
+                        // SQLite has no return values: the integer is the first cell of the
+                        // first row, as getDBString reads it.
+                        returnDBIntValue = Convert.ToInt32(cmd.ExecuteScalar());
                         cmd.Dispose();
                         return returnDBIntValue;
                     }
@@ -205,6 +209,7 @@ namespace connection
                         SQLiteDataReader rd = cmd.ExecuteReader();
                         // The reader is not consumed, so true means only that the command ran
                         // without throwing.
+                        rd.Close();
                         cmd.Dispose();
                         return true;
                     }
@@ -295,14 +300,15 @@ namespace connection
                     if (tkn == true)
                     { 
                         // sqlite_master holds one row per schema object, and tbl_name names the
-                        // table the object belongs to. The name is bound as a parameter, so quotes
-                        // in it need no escaping.
-                        string query = "SELECT COUNT(*) FROM sqlite_master WHERE tbl_name = @tablename";
+                        // table the object belongs to; only the table's own row is counted, not
+                        // its indexes. The name is bound as a parameter, so quotes in it need no
+                        // escaping.
+                        string query = "SELECT COUNT(*) FROM sqlite_master WHERE type = 'table' AND tbl_name = @tablename";
                         cmd.CommandType = System.Data.CommandType.Text;
                         cmd.Connection = con;
                         cmd.CommandText = query;
                         cmd.Parameters.AddWithValue("@tablename", tablename);
-                        SQLiteDataReader rd = cmd.ExecuteReader();
+                        using (SQLiteDataReader rd = cmd.ExecuteReader())
                         while (rd.Read())
                         {
                             int tableExist =rd.GetInt32(0);
@@ -332,8 +338,7 @@ namespace connection
             }
 
             /// <summary>
-            /// On failure the message is shown and the dt field is returned. It holds the previous
-            /// call's table, or null before any success.
+            /// On failure the message is shown and null is returned, never an earlier call's table.
             /// </summary>
             public DataTable getDBDatatable(string spName, SQLiteCommand cmd)
             {
@@ -354,14 +359,14 @@ namespace connection
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.Message);
-                        return dt;
+                        return null;
                     }
                     finally
                     {
                         con.Close();
                     }
                 }
-                return dt;
+                return null;
             }
 
             /// <summary>

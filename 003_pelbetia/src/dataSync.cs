@@ -128,6 +128,7 @@ namespace pelbetia
                 int timeout = 40000;
                 System.Net.NetworkInformation.PingOptions pingOptions = new System.Net.NetworkInformation.PingOptions();
                 System.Net.NetworkInformation.PingReply reply = ping.Send(host, timeout, buffer, pingOptions);
+                ping.Dispose();
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                 {
                     cc.trackLogs("Current Data Service Started");
@@ -155,7 +156,7 @@ namespace pelbetia
                         assetIds = assetIds.TrimEnd(',');
 
                         string hit_string = "accountID=" + globalClass.accountID + "&useremail=" +
-                                                        globalClass.userName + "&deviceID=" + assetIds;
+                                                        Uri.EscapeDataString(globalClass.userName) + "&deviceID=" + assetIds;
                         string rest = getData.Get_asset_live_data(hit_string);
                         cc.trackLogs("Current Data Service End: " + rest);
                     }
@@ -267,6 +268,7 @@ namespace pelbetia
                 int timeout = 10000;
                 System.Net.NetworkInformation.PingOptions pingOptions = new System.Net.NetworkInformation.PingOptions();
                 System.Net.NetworkInformation.PingReply reply = ping.Send(host, timeout, buffer, pingOptions);
+                ping.Dispose();
                 if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
                 {
 
@@ -313,10 +315,10 @@ namespace pelbetia
                                 // negative and nothing is fetched.
                                 if (diff.Days > 0)
                                 {
-                                    // j runs from 1 to diff.Days − 1. With diff.Days = 3 it
-                                    // requests base+1 and base+2, and with diff.Days = 1 it
-                                    // requests none.
-                                    for (int j = 1; j < diff.Days; j++)
+                                    // j runs from 1 to diff.Days, so the last day requested is
+                                    // yesterday. With diff.Days = 3 it requests base+1 to base+3,
+                                    // and with diff.Days = 1 only yesterday.
+                                    for (int j = 1; j <= diff.Days; j++)
                                     {
                                         DateTime st_date1 = valid_timestamp.AddDays(j);
                                         var log_date = Convert.ToDateTime(st_date1);
@@ -406,7 +408,7 @@ namespace pelbetia
 
             try
             {
-                bw.RunWorkerAsync();
+                bw.RunWorkerAsync(default_time);
             }
             catch (Exception ee)
             {

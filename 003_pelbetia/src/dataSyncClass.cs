@@ -27,8 +27,8 @@ namespace pelbetia
         static SQLiteCommand cmd;
 
         /// <summary>
-        /// Shared by all four select methods. If a query throws, the catch returns whatever an
-        /// earlier call left here, or null if none has succeeded yet.
+        /// Shared by all four select methods. If a query throws, the catch returns null, never the
+        /// table an earlier call left here.
         /// </summary>
         static DataTable dt;
 
@@ -47,14 +47,15 @@ namespace pelbetia
             {
                 cmd = new SQLiteCommand();
 
-                // Only profiles whose status is exactly 'Active' are returned.
-                dt = con.getDBDatatable("SELECT p.profileID,p.userName,p.password,p.host_Name,p.apiKey,p.lastlogindate,p.dataSync FROM db_profileaccount p where p.status='Active';", cmd);
+                // Only profiles whose status is exactly 'ACTIVE', as insert_updateProfile stores
+                // it, are returned.
+                dt = con.getDBDatatable("SELECT p.profileID,p.userName,p.password,p.host_Name,p.apiKey,p.lastlogindate,p.dataSync FROM db_profileaccount p where p.status='ACTIVE';", cmd);
 
                 return dt;
             }
             catch
             {
-                return dt;
+                return null;
             }
             finally
             {
@@ -77,7 +78,7 @@ namespace pelbetia
             }
             catch
             {
-                return dt;
+                return null;
             }
             finally
             {
@@ -100,7 +101,7 @@ namespace pelbetia
             }
             catch
             {
-                return dt;
+                return null;
             }
             finally
             {
@@ -119,13 +120,14 @@ namespace pelbetia
 
                 cmd.Parameters.Add(new SQLiteParameter("@assetCode") { Value = assetcode });
 
-                dt = con.getDBDatatable("select * from log_devicecurrenteventlog where assetCode=@assetCode", cmd);
+                // The current log is keyed by deviceID: the asset code finds it through the asset.
+                dt = con.getDBDatatable("select * from log_devicecurrenteventlog where deviceID in (select deviceID from db_accountasset where assetCode=@assetCode)", cmd);
 
                 return dt;
             }
             catch
             {
-                return dt;
+                return null;
             }
             finally
             {

@@ -33,6 +33,7 @@ namespace pelbetia
                 // Elapsed runs on a thread-pool thread every 5 seconds whether or not the previous
                 // run has finished, so with a 40-second ping timeout, runs can overlap.
                 PingReply reply = ping.Send(ipAddress, timeout, data, options);
+                ping.Dispose();
 
                 if (reply.Status == IPStatus.Success)
                 {
@@ -48,7 +49,7 @@ namespace pelbetia
                         // Drop the trailing separator: devices "A1" and "B2" build "A1,B2," and
                         // become "A1,B2".
                         devicelist = devicelist.TrimEnd(',');
-                        string param = "accountID=" + globalClass.accountID + "&useremail=" + globalClass.userName + "&deviceID=" + devicelist;
+                        string param = "accountID=" + globalClass.accountID + "&useremail=" + Uri.EscapeDataString(globalClass.userName) + "&deviceID=" + devicelist;
                         string response = getData.Get_asset_live_data(param);
                     }
                 }

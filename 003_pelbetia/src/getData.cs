@@ -968,7 +968,9 @@ namespace pelbetia
                     itemHash.Add("textPoweredBy", resultObj.data[0].textPoweredBy);
                     itemHash.Add("apiKey", globalClass.apiKey);
 
-                    xsgtsKeyData = "username="+globalClass.userName+"&password="+globalClass.password1+"&parentID="+globalClass.parentID;
+                    // The credentials are URL-encoded, so a '&', '=' or '+' in them reaches the
+                    // server as typed.
+                    xsgtsKeyData = "username="+Uri.EscapeDataString(globalClass.userName)+"&password="+Uri.EscapeDataString(globalClass.password1)+"&parentID="+globalClass.parentID;
                     action = "user/login";
                     xsgtsResult = XSProfile.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
                     account_details accountObj = Newtonsoft.Json.JsonConvert.DeserializeObject<account_details>(xsgtsResult);
@@ -1017,7 +1019,7 @@ namespace pelbetia
                 // The first request sends assetGroupID=0 and its answer is read as a group list.
                 // The same action is called a second time below with the real group IDs, and that
                 // answer is read as assets.
-                string xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + globalClass.userName + "&assetGroupID=0";
+                string xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + Uri.EscapeDataString(globalClass.userName) + "&assetGroupID=0";
                 string action = "Assets/getAllAssetSubAsset";
                 string xsgtsResult = getData.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
                 total_groups resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<total_groups>(xsgtsResult);
@@ -1045,7 +1047,7 @@ namespace pelbetia
                     // goes out with an empty assetGroupID.
                     assetgroup = assetgroup.TrimEnd(',');
 
-                    xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + globalClass.userName + "&assetGroupID=" + assetgroup;
+                    xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + Uri.EscapeDataString(globalClass.userName) + "&assetGroupID=" + assetgroup;
                     xsgtsResult = getData.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
                     // total_Asset reads the same asset_group key as total_groups, but as
                     // Account_Asset records.

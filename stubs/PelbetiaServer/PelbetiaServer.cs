@@ -82,8 +82,8 @@ namespace PelbetiaServer
         }
 
         /// <summary>
-        /// The body is split on '&' and '=' as sent: values are not URL-encoded, so a date-time
-        /// keeps its space.
+        /// The body is split on '&' and '=' and each value is URL-decoded, as a form is; a
+        /// date-time sent with a plain space keeps it.
         /// </summary>
         public string Answer(string path, string query, string body)
         {
@@ -112,7 +112,7 @@ namespace PelbetiaServer
             {
                 int eq = pair.IndexOf('=');
                 if (eq > 0)
-                    values[pair.Substring(0, eq)] = pair.Substring(eq + 1);
+                    values[pair.Substring(0, eq)] = WebUtility.UrlDecode(pair.Substring(eq + 1));
             }
             return values;
         }

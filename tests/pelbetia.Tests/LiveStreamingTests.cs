@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -34,6 +35,15 @@ namespace pelbetia.Tests
                 Assert.Equal("3 minutes ago", truck.Controls["lbl_tm_sm5001"].Text);
                 Assert.Equal("Harbour Road, Trade Centre District", truck.Controls["address5001"].Text);
                 Assert.Equal("Creek Side Street, Old Town", van.Controls["address5002"].Text);
+
+                // The screen's timer refreshes it from another thread, which may not touch the
+                // controls directly.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                Thread timerThread = new Thread(screen.updateAssetList);
+                timerThread.Start();
+                timerThread.Join();
+                Control.CheckForIllegalCrossThreadCalls = false;
+                Assert.Empty(TestEnvironment.Query("select logID from app_logs where log_info like 'Live Streaming Module [Update Asset List]%'").Rows);
             }
         }
     }

@@ -35,6 +35,30 @@ namespace pelbetia.Tests
         }
 
         [Fact]
+        public void Credentials_with_form_characters_sign_in_and_fetch_the_assets()
+        {
+            globalClass.userName = "dispatch+night@pelbetia.test";
+            globalClass.password1 = "Night&Day=2";
+
+            Assert.Equal("success", getData.CreateProfileAccount());
+            Assert.Equal("success", getData.Get_All_asset());
+            Assert.Equal(3, TestEnvironment.Query("select assetCode from db_accountasset").Rows.Count);
+        }
+
+        [Fact]
+        public void The_stored_active_profile_takes_a_new_api_key_and_login_time()
+        {
+            Assert.Equal("success", getData.CreateProfileAccount());
+            common store = new common();
+            store.updateAPIkey("key-2", TestEnvironment.User, TestEnvironment.Password);
+            store.updateLogindetail(new DateTime(2026, 3, 4, 5, 6, 7), TestEnvironment.User, TestEnvironment.Password);
+
+            DataTable profile = dataSyncClass.loginUser1();
+            Assert.Equal("key-2", profile.Rows[0]["apiKey"]);
+            Assert.Equal(new DateTime(2026, 3, 4, 5, 6, 7), profile.Rows[0]["lastlogindate"]);
+        }
+
+        [Fact]
         public void Get_All_asset_stores_groups_assets_and_a_base_date_per_asset()
         {
             TestEnvironment.SignInAndFetchAssets();
