@@ -225,6 +225,7 @@ namespace pelbetia
                 if (process != null && process.HasExited)
                 {
                     int exitCode = process.ExitCode;
+                    process.Dispose();
                     if (exitCode != 0)
                     {
                         return true;
