@@ -8,7 +8,7 @@
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 port=8787
-out="$top/003_pelbetia/bin/Debug/net48"
+out="$top/pelbetia/bin/Debug/net48"
 server="$top/stubs/PelbetiaServer/bin/Debug/net48/PelbetiaServer.exe"
 dotnet build "$top/pelbetia.sln" -v q -nologo
 mono "$server" $port &
