@@ -83,7 +83,7 @@ namespace pelbetia
         private void Live_Streaming_Load(object sender, EventArgs e)
         {
             // A true result here means registration failed.
-            if (ControlIsLogin())
+            if (ControlRegistrationFailed())
             {
                 MessageBox.Show("Component registration failed，Please re-open the program or manually register");
                 return;
@@ -209,7 +209,7 @@ namespace pelbetia
                 MessageBox.Show("Application [Video Streaming]" + ex.Message);
             }
         }
-        private bool ControlIsLogin()
+        private bool ControlRegistrationFailed()
         {
             // This returns true only when the control's CLSID is not registered, regsvr32 was
             // started, and it exited with a nonzero code. The process is waited on, so its exit
@@ -323,10 +323,10 @@ namespace pelbetia
                             // Later refreshes leave the address label unchanged.
                             if (onetimeflag == 0)
                             {
-                                string ayt = resultMain["latitude"].ToString();
-                                string ayt1 = resultMain["longitude"].ToString();
+                                string latitude = resultMain["latitude"].ToString();
+                                string longitude = resultMain["longitude"].ToString();
 
-                                location = cls.GetLocationByLatLng(ayt, ayt1);
+                                location = cls.GetLocationByLatLng(latitude, longitude);
                                 Control ctnadd = assetCtn.Controls["address" + deviceID];
                                 MethodInvoker inva = delegate { ctnadd.Text = location; };
                                 ctnadd.BeginInvoke(inva);

@@ -1689,8 +1689,8 @@ namespace pelbetia
 
                     // Calls the geocodeURL service with XML output. The call blocks until the service
                     // answers.
-                    var json = new WebClient().DownloadString(url);
-                    XDocument xmlFile = XDocument.Parse(json);
+                    var xml = new WebClient().DownloadString(url);
+                    XDocument xmlFile = XDocument.Parse(xml);
                     // Only the first formatted_address is used. An element with no text has no
                     // FirstNode, and the resulting exception ends in the catch.
                     foreach (XElement xe in xmlFile.Descendants("formatted_address"))

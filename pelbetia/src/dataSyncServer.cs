@@ -21,7 +21,7 @@ namespace pelbetia
         }
         private static void BackgroundProcessLogicMethod(object sender, ElapsedEventArgs e)
         {
-            common ErrorLOGs = new common();
+            common cc = new common();
 
             try
             {
@@ -37,7 +37,7 @@ namespace pelbetia
 
                 if (reply.Status == IPStatus.Success)
                 {
-                    DataTable assetData = ErrorLOGs.SelectAllAssets();
+                    DataTable assetData = cc.SelectAllAssets();
                     string devicelist = "";
                     // With no stored assets, no request is sent on this tick.
                     if (assetData.Rows.Count > 0)

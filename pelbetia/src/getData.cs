@@ -635,7 +635,7 @@ namespace pelbetia
             }
         }
 
-        #region Pay Back Data
+        #region Play Back Data
 
         /// <summary>
         /// Parsed from the string held in PlayBack.otherInfo. Property names must match the keys in
@@ -1013,15 +1013,13 @@ namespace pelbetia
         {
             try
             {
-                // Inside these methods the local getData is a common instance and hides the name
-                // of the enclosing class.
-                common getData = new common();
+                common cc = new common();
                 // The first request sends assetGroupID=0 and its answer is read as a group list.
                 // The same action is called a second time below with the real group IDs, and that
                 // answer is read as assets.
                 string xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + Uri.EscapeDataString(globalClass.userName) + "&assetGroupID=0";
                 string action = "Assets/getAllAssetSubAsset";
-                string xsgtsResult = getData.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
                 total_groups resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<total_groups>(xsgtsResult);
 
                 Hashtable itemHash = new Hashtable();
@@ -1048,7 +1046,7 @@ namespace pelbetia
                     assetgroup = assetgroup.TrimEnd(',');
 
                     xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + Uri.EscapeDataString(globalClass.userName) + "&assetGroupID=" + assetgroup;
-                    xsgtsResult = getData.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
+                    xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
                     // total_Asset reads the same asset_group key as total_groups, but as
                     // Account_Asset records.
                     total_Asset assetresult = Newtonsoft.Json.JsonConvert.DeserializeObject<total_Asset>(xsgtsResult);
@@ -1084,7 +1082,7 @@ namespace pelbetia
                     itemHash.Add("groups", Groups);
                     itemHash.Add("assets", Assets);
 
-                    bool checkResult = getData.insert_updateAllAssets(itemHash);
+                    bool checkResult = cc.insert_updateAllAssets(itemHash);
                     return "success";
                 }
                 else
@@ -1104,12 +1102,12 @@ namespace pelbetia
         /// </summary>
         public static string Get_asset_live_data(string postData)
         {
-            common getData = new common();
+            common cc = new common();
 
             try
             {
                 string action = "assets/getAllAssetsLiveData";
-                string xsgtsResult = getData.request_api(globalClass.hostName, action.ToString(), postData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), postData);
                 live_assets resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<live_assets>(xsgtsResult);
                 Hashtable itemHash = new Hashtable();
 
@@ -1141,7 +1139,7 @@ namespace pelbetia
                         // gpsdata then keeps its previous value.
                         itemHash.Add(resultObj.data[i].deviceID.ToString(), subHash);
 
-                        bool checkResult = getData.insert_updateDeviceLogs(subHash);
+                        bool checkResult = cc.insert_updateDeviceLogs(subHash);
                     }
 
                     // gpsdata is replaced as a whole only after every record was processed, so it
@@ -1151,13 +1149,13 @@ namespace pelbetia
                 }
                 else
                 {
-                    getData.trackLogs("Application [Asset Live Data Fetched] " + resultObj.message);
+                    cc.trackLogs("Application [Asset Live Data Fetched] " + resultObj.message);
                     return "Application [Asset Live Data Fetched] " + resultObj.message;
                 }
             }
             catch (Exception e)
             {
-                getData.trackLogs("Application Error [Asset Live Data Fetched]:" + e.Message);
+                cc.trackLogs("Application Error [Asset Live Data Fetched]:" + e.Message);
                 return e.Message;
             }
         }
@@ -1168,12 +1166,12 @@ namespace pelbetia
         /// </summary>
         public static Hashtable Get_dvr_assets_data(string postData, string assetName, string deviceID)
         {
-            common getData = new common();
+            common cc = new common();
 
             try
             {
                 string action = "Asset/getAssetDvrDetail";
-                string xsgtsResult = getData.request_api(globalClass.hostName, action.ToString(), postData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), postData);
                 JObject globalObj = JObject.Parse(xsgtsResult);
                 Hashtable itemHash = new Hashtable();
 
@@ -1206,7 +1204,7 @@ namespace pelbetia
             }
             catch (Exception e)
             {
-                getData.trackLogs("Application Error [DVR Asset Fetched]:" + e.Message);
+                cc.trackLogs("Application Error [DVR Asset Fetched]:" + e.Message);
                 return null;
             }
         }
@@ -1217,12 +1215,12 @@ namespace pelbetia
         /// </summary>
         public static string Get_asset_routeplayback_data(string postData, DateTime logDate, string assetCode, string startdatetime, string enddatetime, string assetName)
         {
-            common getData = new common();
+            common cc = new common();
 
             try
             {
                 string action = "track/playBackRoute";
-                string xsgtsResult = getData.request_api(globalClass.hostName, action.ToString(), postData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), postData);
                 playback_assets resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<playback_assets>(xsgtsResult);
 
                 Hashtable itemHash = new Hashtable();
@@ -1312,19 +1310,19 @@ namespace pelbetia
                         itemHash.Add("log_" + i.ToString(), subHash);
                     }
 
-                    bool checkResult = getData.insert_AssetLogs(itemHash, logDate, assetCode, startdatetime, enddatetime);
+                    bool checkResult = cc.insert_AssetLogs(itemHash, logDate, assetCode, startdatetime, enddatetime);
                     // This method never returns "success". Both branches return a message built
                     // from the date, formatted yyyy-MM-dd, and the asset name.
                     return "Application [Asset Play Back Data Fetched]" + logDate.ToString("yyyy-MM-dd") + "::" + assetName + ":: Successfully saved";
                 }
                 else
                 {
-                    getData.trackLogs("Application [Asset Play Back Data Fetched] " + resultObj.message);
+                    cc.trackLogs("Application [Asset Play Back Data Fetched] " + resultObj.message);
                     // Contains is an ordinal, case-sensitive match, so only this exact wording
                     // records the requested range through addLogs.
                     if (resultObj.message.Contains("Data not available"))
                     {
-                        getData.addLogs(assetCode, startdatetime, enddatetime);
+                        cc.addLogs(assetCode, startdatetime, enddatetime);
                     }
 
                     return "Application [Asset Play Back Data Fetched]" + logDate.ToString("yyyy-MM-dd") + "::" + assetName + "::" + resultObj.message;
@@ -1332,7 +1330,7 @@ namespace pelbetia
             }
             catch (Exception e)
             {
-                getData.trackLogs("Application Error [Asset Play Back Data Fetched]:" + e.Message);
+                cc.trackLogs("Application Error [Asset Play Back Data Fetched]:" + e.Message);
                 return e.Message;
             }
         }
