@@ -38,7 +38,7 @@ namespace FennoTro
             // A failing HRESULT from the lookup surfaces as an exception. In that case neither
             // field is assigned, so the next add_ call runs Init again.
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out pPoint);
-            m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint) pPoint;
+            m_ConnectionPoint = pPoint;
             // The list is created after the lookup succeeds, so a failed lookup leaves the list
             // null as well and the two fields stay in step.
             m_aEventSinkHelpers = new System.Collections.ArrayList();

@@ -97,8 +97,7 @@ namespace pelbetia
 
                 char[] delimiters = new[] { '_' };
 
-                string[] parts = null;
-                parts = name.Split(delimiters);
+                string[] parts = name.Split(delimiters);
                 string assetID = parts[1];
                 string channel = parts[2];
 
@@ -127,7 +126,7 @@ namespace pelbetia
 
         void worker_DoWork_Save(object sender, DoWorkEventArgs e)
         {
-            e.Result = (string)e.Argument;
+            e.Result = e.Argument;
         }
 
         private void AddAVControl(string name, string assetID, string channel)
@@ -303,7 +302,6 @@ namespace pelbetia
                         var location = "Not available";
                         var speedKPH = "0 Km/h";
 
-                        deviceStatus = 3;
                         if (globalClass.gpsdata != null && globalClass.gpsdata.ContainsKey(deviceID))
                         {
                             Hashtable resultMain = (Hashtable)globalClass.gpsdata[deviceID];
@@ -339,11 +337,11 @@ namespace pelbetia
                         // RefreshAssetList uses the same mapping. The image is set on the UI
                         // thread, as the address is.
                         Image statusImage;
-                        if (Convert.ToInt32(deviceStatus) == 0)
+                        if (deviceStatus == 0)
                             statusImage = pelbetia.Properties.Resources.yellow_r;
-                        else if (Convert.ToInt32(deviceStatus) == 1)
+                        else if (deviceStatus == 1)
                             statusImage = pelbetia.Properties.Resources.green_r;
-                        else if (Convert.ToInt32(deviceStatus) == 2)
+                        else if (deviceStatus == 2)
                             statusImage = pelbetia.Properties.Resources.red_r;
                         else
                             statusImage = pelbetia.Properties.Resources.grey_r;
@@ -435,11 +433,11 @@ namespace pelbetia
 
                     Button ctnImg = new Button();
 
-                    if (Convert.ToInt32(deviceStatus) == 0)
+                    if (deviceStatus == 0)
                         ctnImg.BackgroundImage = pelbetia.Properties.Resources.yellow_r;
-                    else if (Convert.ToInt32(deviceStatus) == 1)
+                    else if (deviceStatus == 1)
                         ctnImg.BackgroundImage = pelbetia.Properties.Resources.green_r;
-                    else if (Convert.ToInt32(deviceStatus) == 2)
+                    else if (deviceStatus == 2)
                         ctnImg.BackgroundImage = pelbetia.Properties.Resources.red_r;
                     else
                         ctnImg.BackgroundImage = pelbetia.Properties.Resources.grey_r;
@@ -569,8 +567,7 @@ namespace pelbetia
 
                 char[] delimiters = new[] { '_' };
 
-                string[] parts = null;
-                parts = name.Split(delimiters);
+                string[] parts = name.Split(delimiters);
                 string assetID = parts[1];
                 string channel = parts[2];
                 Hashtable gp_result = (Hashtable)data_from_api[assetID];
@@ -715,8 +712,7 @@ namespace pelbetia
         {
             char[] delimiters = new[] { '_' };
 
-            string[] parts = null;
-            parts = name.Split(delimiters);
+            string[] parts = name.Split(delimiters);
             string assetID = parts[1];
             string channel = parts[2];
 
@@ -727,15 +723,10 @@ namespace pelbetia
 
             Hashtable gp_result = (Hashtable)data_from_api[assetID];
 
-            string server = gp_result["IP"].ToString();
-            string user = gp_result["userName"].ToString();
-            string passwd = gp_result["password"].ToString();
-            string port = gp_result["portNo"].ToString();
-
-            string trackingServer = server.ToString();
-            int trackingPort = Convert.ToInt32(port);
-            string trackingUser = user.ToString();
-            string trackingPasswd = passwd.ToString();
+            string trackingServer = gp_result["IP"].ToString();
+            string trackingUser = gp_result["userName"].ToString();
+            string trackingPasswd = gp_result["password"].ToString();
+            int trackingPort = Convert.ToInt32(gp_result["portNo"].ToString());
 
             try
             {

@@ -198,7 +198,7 @@ namespace pelbetia
 
                         Hashtable Grouphash = (Hashtable)dept.Value;
                         // accountID comes from globalClass, not from the group or asset data.
-                        cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(globalClass.accountID) });
+                        cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = globalClass.accountID });
                         cmd.Parameters.Add(new SQLiteParameter("@groupID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(Grouphash["assetGroupID"]) });
                         cmd.Parameters.Add(new SQLiteParameter("@groupname") { Value = Grouphash["groupname"].ToString() });
                         cmd.Parameters.Add(new SQLiteParameter("@status") { Value = Grouphash["status"].ToString() });
@@ -217,7 +217,7 @@ namespace pelbetia
                         cmd = new SQLiteCommand();
 
                         Hashtable assethash = (Hashtable)dept.Value;
-                        cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(globalClass.accountID) });
+                        cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = globalClass.accountID });
                         cmd.Parameters.Add(new SQLiteParameter("@groupID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(assethash["groupId"]) });
                         cmd.Parameters.Add(new SQLiteParameter("@deviceID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(assethash["deviceID"]) });
                         // The server's assetID becomes the local assetCode, which the archive and
@@ -242,7 +242,7 @@ namespace pelbetia
                         // so each run adds one more 'New' row per asset.
                         bool flag1 = insert_currentlog(assethash["assetID"].ToString(), "New", "New", assethash["assetName"].ToString());
                         // The start and end passed here are both today's date as yyyy-MM-dd.
-                        bool flag2 = insert_olddatalog(assethash["assetID"].ToString(), "1000-01-01 00:00:00", Convert.ToDateTime(DateTime.Now).ToString("yyyy-MM-dd"), Convert.ToDateTime(DateTime.Now).ToString("yyyy-MM-dd"), assethash["assetName"].ToString());
+                        bool flag2 = insert_olddatalog(assethash["assetID"].ToString(), "1000-01-01 00:00:00", DateTime.Now.ToString("yyyy-MM-dd"), DateTime.Now.ToString("yyyy-MM-dd"), assethash["assetName"].ToString());
                     }
 
                     return true;
@@ -271,21 +271,20 @@ namespace pelbetia
             try
             {
                 cmd = new SQLiteCommand();
-                Hashtable dhash = hst;
-                cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(globalClass.accountID) });
-                cmd.Parameters.Add(new SQLiteParameter("@speed") { Value = dhash["speed"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@power") { Value = dhash["power"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@ignition") { Value = dhash["ignition"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@ac") { Value = dhash["ac"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = globalClass.accountID });
+                cmd.Parameters.Add(new SQLiteParameter("@speed") { Value = hst["speed"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@power") { Value = hst["power"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@ignition") { Value = hst["ignition"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@ac") { Value = hst["ac"].ToString() });
                 
-                cmd.Parameters.Add(new SQLiteParameter("@deviceTime", System.Data.DbType.DateTime) { Value = dhash["deviceTime"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@latitude") { Value = dhash["latitude"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@longitude") { Value = dhash["longitude"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@mileAge") { Value = dhash["mileAge"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@battery") { Value = dhash["battery"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@rawInput") { Value = dhash["rawInputs"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@deviceStatus") { Value = dhash["deviceStatus"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@deviceID") { Value = dhash["deviceID"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@deviceTime", System.Data.DbType.DateTime) { Value = hst["deviceTime"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@latitude") { Value = hst["latitude"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@longitude") { Value = hst["longitude"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@mileAge") { Value = hst["mileAge"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@battery") { Value = hst["battery"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@rawInput") { Value = hst["rawInputs"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@deviceStatus") { Value = hst["deviceStatus"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@deviceID") { Value = hst["deviceID"].ToString() });
 
                 string sqliteQuery = "";
                 // The same command and its bound parameters serve both the lookup and the write.
@@ -327,9 +326,8 @@ namespace pelbetia
             try
             {
                 cmd = new SQLiteCommand();
-                Hashtable hast = hst;
-                cmd.Parameters.Add(new SQLiteParameter("@map") { Value = hast["map"].ToString() });
-                cmd.Parameters.Add(new SQLiteParameter("@api_key") { Value = hast["api_key"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@map") { Value = hst["map"].ToString() });
+                cmd.Parameters.Add(new SQLiteParameter("@api_key") { Value = hst["api_key"].ToString() });
 
                 string sqliteQuery = "";
                 sqliteQuery = "UPDATE db_profileaccount SET default_map = @map, gmapAPIKey = @api_key";
@@ -367,7 +365,7 @@ namespace pelbetia
                         cmd = new SQLiteCommand();
 
                         Hashtable dhash = (Hashtable)d.Value;
-                        cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = Convert.ToInt32(globalClass.accountID) });
+                        cmd.Parameters.Add(new SQLiteParameter("@accountID", System.Data.SqlDbType.Int) { Value = globalClass.accountID });
                         cmd.Parameters.Add(new SQLiteParameter("@speed") { Value = dhash["speed"].ToString() });
                         cmd.Parameters.Add(new SQLiteParameter("@power") { Value = dhash["power"].ToString() });
                         cmd.Parameters.Add(new SQLiteParameter("@ignition") { Value = dhash["ignition"].ToString() });
@@ -1813,11 +1811,6 @@ namespace pelbetia
         /// </summary>
         public string FindGeoLocationAddress(double lat, double lng)
         {
-            int fKey = (int)(lat * 1000000);
-            int fLabel = (int)(lng * 1000000);
-
-
-
             string addr = "";
             GMap.NET.GeoCoderStatusCode status;
             Placemark placemark = GMap.NET.MapProviders.GMapProviders.GoogleMap.GetPlacemark(new PointLatLng(lat, lng), out status);

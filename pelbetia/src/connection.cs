@@ -43,8 +43,7 @@ namespace connection
                         SR.Close();
                         if (!string.IsNullOrEmpty(line))
                         {
-                            string DB_location_path = line;
-                            string dbpath = DB_location_path + @"/" + database + ".db";
+                            string dbpath = line + @"/" + database + ".db";
                             if (!File.Exists(dbpath))
                             {
                                 SQLiteConnection.CreateFile(dbpath);

@@ -294,7 +294,7 @@ namespace pelbetia
 
                             // With no log dates, only yesterday is checked for each asset.
                             if(dt_arctimes.Rows.Count==0){
-                                var stime = Convert.ToDateTime(sDate).ToString("yyyy-MM-dd");
+                                var stime = sDate.ToString("yyyy-MM-dd");
                                 DataRow[] filterRows1 = dt_arc.Select("startTime = '" + stime + "' AND assetCode='" + assetCodeFilter + "' ");
                                 if (filterRows1.Length == 0)
                                 {
@@ -309,8 +309,7 @@ namespace pelbetia
                                 // The first row of dt_arctimes is the base date. Only days after
                                 // it are considered.
                                 var valid_timestamp = Convert.ToDateTime(dt_arctimes.Rows[0]["startTime"]);
-                                var cur_timestamp = sDate;
-                                var diff = (cur_timestamp.Subtract(valid_timestamp));
+                                var diff = sDate.Subtract(valid_timestamp);
                                 // If the base date is yesterday or later, diff.Days is 0 or
                                 // negative and nothing is fetched.
                                 if (diff.Days > 0)
@@ -321,8 +320,7 @@ namespace pelbetia
                                     for (int j = 1; j <= diff.Days; j++)
                                     {
                                         DateTime st_date1 = valid_timestamp.AddDays(j);
-                                        var log_date = Convert.ToDateTime(st_date1);
-                                        var log_fd = log_date.ToString("yyyy-MM-dd");
+                                        var log_fd = st_date1.ToString("yyyy-MM-dd");
                                         // A day counts as stored when dt_arc has a row with this
                                         // asset code and that startTime.
                                         DataRow[] filterRows1 = dt_arc.Select("assetCode='" + assetCodeFilter + "' AND startTime = '" + log_fd + "'");

@@ -943,7 +943,7 @@ namespace pelbetia
                 common XSProfile = new common();
                 string xsgtsKeyData = "hostName=" + globalClass.hostName;
                 string action = "globalData/validateHost";
-                string xsgtsResult = XSProfile.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
+                string xsgtsResult = XSProfile.request_api(globalClass.hostName, action, xsgtsKeyData);
                 result resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<result>(xsgtsResult);
                 Hashtable itemHash = new Hashtable();
 
@@ -953,7 +953,7 @@ namespace pelbetia
                     // parentID must be set from the host answer before login, because the login
                     // body carries it. Only the first entry of data is read; an empty list throws
                     // and returns the Profile Creation message.
-                    globalClass.parentID = Convert.ToInt32(resultObj.data[0].parentID);
+                    globalClass.parentID = resultObj.data[0].parentID;
                     itemHash.Add("parentID", globalClass.parentID);
                     itemHash.Add("parentName", resultObj.data[0].parentName);
                     // The parent's email goes under parent_email because the user's email is added
@@ -972,11 +972,11 @@ namespace pelbetia
                     // server as typed.
                     xsgtsKeyData = "username="+Uri.EscapeDataString(globalClass.userName)+"&password="+Uri.EscapeDataString(globalClass.password1)+"&parentID="+globalClass.parentID;
                     action = "user/login";
-                    xsgtsResult = XSProfile.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
+                    xsgtsResult = XSProfile.request_api(globalClass.hostName, action, xsgtsKeyData);
                     account_details accountObj = Newtonsoft.Json.JsonConvert.DeserializeObject<account_details>(xsgtsResult);
                     // This accountID in globalClass is what Get_All_asset sends later. Only the
                     // first login record is read.
-                    globalClass.accountID = Convert.ToInt32(accountObj.xsgts[0].accountID);
+                    globalClass.accountID = accountObj.xsgts[0].accountID;
 
                     itemHash.Add("userName", globalClass.userName);
                     itemHash.Add("password", globalClass.password1);
@@ -1019,7 +1019,7 @@ namespace pelbetia
                 // answer is read as assets.
                 string xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + Uri.EscapeDataString(globalClass.userName) + "&assetGroupID=0";
                 string action = "Assets/getAllAssetSubAsset";
-                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action, xsgtsKeyData);
                 total_groups resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<total_groups>(xsgtsResult);
 
                 Hashtable itemHash = new Hashtable();
@@ -1046,7 +1046,7 @@ namespace pelbetia
                     assetgroup = assetgroup.TrimEnd(',');
 
                     xsgtsKeyData = "accountID=" + globalClass.accountID + "&useremail=" + Uri.EscapeDataString(globalClass.userName) + "&assetGroupID=" + assetgroup;
-                    xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), xsgtsKeyData);
+                    xsgtsResult = cc.request_api(globalClass.hostName, action, xsgtsKeyData);
                     // total_Asset reads the same asset_group key as total_groups, but as
                     // Account_Asset records.
                     total_Asset assetresult = Newtonsoft.Json.JsonConvert.DeserializeObject<total_Asset>(xsgtsResult);
@@ -1107,7 +1107,7 @@ namespace pelbetia
             try
             {
                 string action = "assets/getAllAssetsLiveData";
-                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), postData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action, postData);
                 live_assets resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<live_assets>(xsgtsResult);
                 Hashtable itemHash = new Hashtable();
 
@@ -1171,7 +1171,7 @@ namespace pelbetia
             try
             {
                 string action = "Asset/getAssetDvrDetail";
-                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), postData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action, postData);
                 JObject globalObj = JObject.Parse(xsgtsResult);
                 Hashtable itemHash = new Hashtable();
 
@@ -1220,7 +1220,7 @@ namespace pelbetia
             try
             {
                 string action = "track/playBackRoute";
-                string xsgtsResult = cc.request_api(globalClass.hostName, action.ToString(), postData);
+                string xsgtsResult = cc.request_api(globalClass.hostName, action, postData);
                 playback_assets resultObj = Newtonsoft.Json.JsonConvert.DeserializeObject<playback_assets>(xsgtsResult);
 
                 Hashtable itemHash = new Hashtable();
