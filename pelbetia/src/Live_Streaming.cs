@@ -28,7 +28,7 @@ namespace pelbetia
             getDvrEnabledAssestList();
             // The list is refreshed from the live data every 10 seconds, dataSync's default_time,
             // on a timer thread.
-            time.Interval = 10000;
+            time.Interval = dataSync.default_time;
             time.Elapsed += (s, e) => updateAssetList();
             time.Start();
         }

@@ -20,7 +20,7 @@ namespace pelbetia
         static Hashtable data_from_api = new Hashtable();
        
         static string message = "";
-        static int default_time = 10000;
+        internal static int default_time = 10000;
         static DataTable dt_arc = new DataTable();
         static DataTable dt_arctimes = new System.Data.DataTable();
         public static void startProcess()
